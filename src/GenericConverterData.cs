@@ -1,0 +1,6 @@
+namespace FileReadWriterDAL
+{
+    public class GenericConverterData<T> : IDAL.IGenericData<T>
+    {
+    }
+}

@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Reflection;
 
 namespace DALFactoryGeneric
 {
@@ -31,10 +32,12 @@ namespace DALFactoryGeneric
             {
                 genericName = genericName.Substring(0, nNameIndex);
             }
-            string DALName = pathDAL + ".GenericConverterData<" + genericName + ">";
-            // The concrete type is always FileReadWriterDAL's converter, whatever the configured
+            string DALName = pathDAL + ".GenericConverterData`1";
+            // The concrete type is the converter of T in the namespace named by AssDAL, from this
+            // assembly or else from the assembly of that name, whatever the AppDAL and AppDALData
             // settings say.
-            FileReadWriterDAL.GenericConverterData<T> oTemp = new FileReadWriterDAL.GenericConverterData<T>();
+            Type oType = Type.GetType(DALName) ?? Assembly.Load(pathDAL).GetType(DALName, true);
+            Object oTemp = Activator.CreateInstance(oType.MakeGenericType(typeof(T)));
 
             IDAL.IGenericData<T> oData = (IDAL.IGenericData<T>)oTemp;
             return oData;

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Xunit;
 
 namespace DALFactoryGeneric.Tests
@@ -27,5 +28,28 @@ namespace DALFactoryGeneric.Tests
         {
             Assert.Throws<MissingMethodException>(() => DataAccessGeneric.CreateGenericData<NoDefaultInfo>());
         }
+
+        [Fact]
+        public void CreateGenericDataUsesAssemblyNamedByAssDAL()
+        {
+            FieldInfo pathDAL = typeof(DataAccessGeneric).GetField("pathDAL", BindingFlags.NonPublic | BindingFlags.Static);
+            Object saved = pathDAL.GetValue(null);
+            pathDAL.SetValue(null, "Tests");
+            try
+            {
+                Assert.IsType<global::Tests.GenericConverterData<CustomerInfo>>(DataAccessGeneric.CreateGenericData<CustomerInfo>());
+            }
+            finally
+            {
+                pathDAL.SetValue(null, saved);
+            }
+        }
+    }
+}
+
+namespace Tests
+{
+    public class GenericConverterData<T> : IDAL.IGenericData<T>
+    {
     }
 }
